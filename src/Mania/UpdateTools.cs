@@ -71,7 +71,7 @@ namespace Mania
         public void Scan()
         {
             string GiudLogFile = Guid.NewGuid().ToString();
-            Remote.RunCommand("conda search &> smg/" + GiudLogFile + ".log");
+            Remote.RunCommand("mkdir -p smg; conda search &> smg/" + GiudLogFile + ".log");
             string list_packege = Remote.RunCommand("less  smg/" + GiudLogFile + ".log");
             string[] listvalues = list_packege.Split('\n').Skip(1).ToArray();
             string[][] strs = new string[listvalues.Length - 1][];
@@ -89,7 +89,7 @@ namespace Mania
                 else strs[i] = value;
             }
 
-            var query = from x in strs select new { Tool = x[0], Version = x[1], Buildnumber = x[2], Buildstring = x[3], Depen = x[4] };
+            var query = from x in strs select new { Tool = x[0], Version = x[1], Buildnumber = x[2], Channel = x[3], Depen = x[4] };
             (ToolDataGridView).Invoke(new Action(() =>
            {
                ToolDataGridView.AutoGenerateColumns = false;
@@ -155,7 +155,7 @@ namespace Mania
                 {
                     string URL = "https://bioconda.github.io/recipes/" + ToolName + "/README.html";
                     HtmlWeb web = new HtmlWeb();
-                    HtmlDocument htmlDoc = new HtmlDocument();
+                    HtmlAgilityPack.HtmlDocument htmlDoc = new HtmlAgilityPack.HtmlDocument();
                     htmlDoc = web.Load(URL);
                     HtmlNode DivSection = htmlDoc.DocumentNode.SelectSingleNode("//div[@class='section']");
                     HtmlNodeCollection pnodes = DivSection.SelectNodes("//p");

@@ -173,6 +173,7 @@ namespace Mania
 
             Bind_PipelineInputDataGridView();
             ValuePickerForm.OnChildValid += new ValuePickerForm.OnValid(ValuePickerForm_OnValid);
+            FileBrowserForm.OnChildValid += new FileBrowserForm.OnValid(ValuePickerForm_OnValid);
             PipelineInputEditForm.OnChildValid += new PipelineInputEditForm.OnValid(PipelineInputEditForm_OnValid);
         }
 
@@ -198,6 +199,7 @@ namespace Mania
 
             Bind_PipelineInputDataGridView(PipelineAnalyseId);
             ValuePickerForm.OnChildValid += new ValuePickerForm.OnValid(ValuePickerForm_OnValid);
+            FileBrowserForm.OnChildValid += new FileBrowserForm.OnValid(ValuePickerForm_OnValid);
             PipelineInputEditForm.OnChildValid += new PipelineInputEditForm.OnValid(PipelineInputEditForm_OnValid);
             if (!Remote.IsAdmin)
                 C_PIPILINE_INPUT_SEt_DEFAULT_BUTTON.Visible = false;
@@ -366,6 +368,7 @@ namespace Mania
 
             DataConfig = PipelineInput.GetConfig(PipelineAnalysisId);
             GenerateConfigFile();
+            PipelineAnalysis.UpdatePipelineAnalysis(PipelineAnalysisId, JobName, PipelineId, "", ConfigFile, BatchFile, "", RemoteDir, Remote.Email);
 
             ConnectToRemoteMachine();
             DisplayLogs();

@@ -57,7 +57,7 @@ namespace Mania
         {
             if (Remote.IsValidConnection(Host, Username, Password))
             {
-                if (Server.InsertServer(Libelle, Host, StringEncrypt.Encrypt(Username), StringEncrypt.Encrypt(Password), Workspace, CondaPath, "")>1)
+                if (Server.InsertServer(Libelle, Host, StringEncrypt.Encrypt(Username), StringEncrypt.Encrypt(Password), Workspace, CondaPath, "")>0)
                { Initform(); }
                 }
             else

@@ -213,7 +213,7 @@ namespace Mania
                 string Workspace = HistoryDataGridView["C_WORKSPACE", e.RowIndex].Value.ToString();
                 string State = HistoryDataGridView["C_PIPILENE_STATE", e.RowIndex].Value.ToString();
                 string Job_ID = HistoryDataGridView["C_JOB_ID", e.RowIndex].Value.ToString();
-                List<string> StatusEndList = new List<string>() { "FAILED", "COMPLETED", "CANCELED" };
+                List<string> StatusEndList = new List<string>() { "FAILED", "COMPLETED", "CANCELLED" };
                 if (cell.ColumnIndex ==dgvs.Columns["C_RESULT"].Index)
                 {
                     ResultBrowser resultBrowser = new ResultBrowser(Workspace);
@@ -242,6 +242,11 @@ namespace Mania
                         else Remote.RunCommand("scancel "+ShellEscape(Job_ID));
                         Bind_HistoryDataGridView();
                     }
+                }
+                else if (cell.OwningColumn.Name.StartsWith("dataGridViewImageColumn"))
+                {
+                    char FileType = "WSCB"[cell.ColumnIndex - dgvs.Columns["dataGridViewImageColumn2"].Index];
+                    new FileDisplayForm(ID_PIPELINE_ANALYSIS, FileType).Show();
                 }
             }
         }

@@ -77,7 +77,7 @@ namespace Mania
 
             string telFile = Guid.NewGuid().ToString();
 
-            Remote.RunCommand("source activate " + QuoteArgument(EnvName) + "; conda search " + QuoteArgument(ToolName) + " &> smg/" + telFile + ".log");
+            Remote.RunCommand("mkdir -p smg; source activate " + QuoteArgument(EnvName) + "; conda search " + QuoteArgument(ToolName) + " &> smg/" + telFile + ".log");
             var test = Remote.RunCommand("less smg/" + telFile + ".log");
 
             string[] lines = test.Split('\n').Skip(1).ToArray();

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace Mania
+{
+    public partial class OutputForm : Form
+    {
+        public OutputForm(string Text)
+        {
+            InitializeComponent();
+            OutputTextBox.Text = Text;
+        }
+    }
+}
