@@ -24,6 +24,12 @@ namespace Mania.Tests
 
         public static string Home { get { return "/home/" + Values["MANIA_SSH_USER"]; } }
 
+        /// <summary>The id of the sample pipeline of tests/data/sample.sh.</summary>
+        public static int SamplePipelineId
+        {
+            get { return (int)Pipeline.GetPipeline().Select("LIBELLE = 'Sample pipeline'")[0]["ID_PIPELINE"]; }
+        }
+
         public static void Init()
         {
             if (Values != null) return;
@@ -33,6 +39,12 @@ namespace Mania.Tests
             ConnectionString = "Server=localhost;Database=" + Values["MANIA_DB_NAME"] + ";User ID=" + Values["MANIA_DB_USER"]
                 + ";Password=" + Values["MANIA_DB_PASSWORD"];
             Settings.Default.DefaultConnection = ConnectionString;
+            Reset();
+        }
+
+        /// <summary>Points Remote at the stand-in login node again.</summary>
+        public static void Reset()
+        {
             Remote.Host = "localhost";
             Remote.Login = Values["MANIA_SSH_USER"];
             Remote.Password = Values["MANIA_SSH_PASSWORD"];

@@ -11,7 +11,8 @@ namespace Mania.Tests
 {
     /// <summary>
     /// One UI thread with its message loop for every form of the tests. MessageBoxes are answered with
-    /// Answer and their texts kept in Messages; a handler can be set for a dialog shown with ShowDialog.
+    /// Answer and their texts kept in Messages; OnDialog is called with each dialog shown with ShowDialog
+    /// until it returns true (it handled that dialog).
     /// </summary>
     public static class Ui
     {
@@ -24,10 +25,11 @@ namespace Mania.Tests
         {
             TestEnv.Init();
             var ready = new ManualResetEvent(false);
+            Form form = null;
             var thread = new Thread(() =>
             {
-                invoker = new Form();
-                IntPtr handle = invoker.Handle;
+                form = new Form();
+                IntPtr handle = form.Handle;
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) => Sweep();
                 timer.Start();
@@ -38,6 +40,7 @@ namespace Mania.Tests
             thread.IsBackground = true;
             thread.Start();
             ready.WaitOne();
+            invoker = form;
         }
 
         public static T Run<T>(Func<T> f) { return (T)invoker.Invoke(f); }
@@ -62,6 +65,25 @@ namespace Mania.Tests
 
         public static void Click(Control parent, string name) { Run(() => Find<Button>(parent, name).PerformClick()); }
 
+        /// <summary>Double-clicks (OnCellDoubleClick) or clicks (OnCellClick) a grid's cell as a user does.</summary>
+        public static void ClickCell(Control parent, string grid, string column, int row, string raise = "OnCellDoubleClick")
+        {
+            Run(() =>
+            {
+                DataGridView g = Find<DataGridView>(parent, grid);
+                g.CurrentCell = g[column, row];
+                typeof(DataGridView).GetMethod(raise, BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(g, new object[] { new DataGridViewCellEventArgs(g.Columns[column].Index, row) });
+            });
+        }
+
+        /// <summary>The index of the first row whose cell in that column shows that value.</summary>
+        public static int Row(Control parent, string grid, string column, string value)
+        {
+            return Run(() => Find<DataGridView>(parent, grid).Rows.Cast<DataGridViewRow>()
+                .First(r => Convert.ToString(r.Cells[column].Value) == value).Index);
+        }
+
         public static T Open<T>() where T : Form { return Run(() => Application.OpenForms.OfType<T>().LastOrDefault()); }
 
         public static void CloseAll()
@@ -82,8 +104,12 @@ namespace Mania.Tests
                     lock (Messages) Messages.Add(text == null ? f.Text : (string)text.GetValue(f));
                     f.DialogResult = Answer;
                 }
-                else if (f.Modal && OnDialog != null && OnDialog(f))
+                else if (f.Modal && OnDialog != null)
+                {
+                    Func<Form, bool> handler = OnDialog;
                     OnDialog = null;
+                    if (!handler(f) && OnDialog == null) OnDialog = handler;
+                }
             }
         }
     }
