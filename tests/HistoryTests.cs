@@ -95,6 +95,7 @@ namespace Mania.Tests
             Click(h, "C_DELETE", done);
             Click(h, "C_DELETE", running);
             Assert.Equal(new[] { "7" }, PipelineAnalysis.GetPipelineAnalysisByUser(Remote.Email).Rows.Cast<System.Data.DataRow>().Select(r => r["JOB_ID"].ToString()));
+            DeleteObject.DeletePipeline(other);
         }
     }
 }
