@@ -21,6 +21,7 @@ namespace Mania.Tests
             RunPipelineTests.SetValue(f, "title", title);
             RunPipelineTests.SetValue(f, "wait", wait);
             RunPipelineTests.Commit(f);
+            Ui.Run(() => f.Close());
             return f.JobId.ToString();
         }
 

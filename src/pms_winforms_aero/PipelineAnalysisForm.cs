@@ -662,6 +662,9 @@ namespace Mania
 
         private void PipelineAnalysisForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            ValuePickerForm.OnChildValid -= ValuePickerForm_OnValid;
+            FileBrowserForm.OnChildValid -= ValuePickerForm_OnValid;
+            PipelineInputEditForm.OnChildValid -= PipelineInputEditForm_OnValid;
             GC.Collect();
         }
 

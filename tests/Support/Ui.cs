@@ -88,7 +88,7 @@ namespace Mania.Tests
 
         public static void CloseAll()
         {
-            Run(() => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != invoker).ToList()) f.Dispose(); });
+            Run(() => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != invoker).ToList()) f.Close(); });
             Messages.Clear();
             Answer = DialogResult.Yes;
             OnDialog = null;
