@@ -31,17 +31,23 @@ namespace Mania.Tests
             });
         }
 
+        /// <summary>Double-clicks that column of the input's row in the wizard's inputs grid.</summary>
+        internal static void ClickInput(PipelineAnalysisForm f, string input, string column = "C_PIPILINE_INPUT_BROWSE_BUTTON")
+        {
+            Ui.ClickCell(f, "PipelineInputDataGridView", column, Ui.Row(f, "PipelineInputDataGridView", "C_PIPILEINE_INPUT_LIBELLE", input));
+        }
+
         internal static void SetValue(PipelineAnalysisForm f, string input, string value)
         {
-            Ui.ClickCell(f, "PipelineInputDataGridView", "C_PIPILINE_INPUT_BROWSE_BUTTON", Ui.Row(f, "PipelineInputDataGridView", "C_PIPILEINE_INPUT_LIBELLE", input));
+            ClickInput(f, input);
             ValuePickerForm picker = Ui.Open<ValuePickerForm>();
             Ui.Run(() => Ui.Find<TextBox>(picker, "ValueTextBox").Text = value);
             Ui.Click(picker, "OkButton");
         }
 
-        internal static string Value(PipelineAnalysisForm f, string input)
+        internal static string Value(PipelineAnalysisForm f, string input, string column = "C_PIPELINE_INPUT_VALUE")
         {
-            return Ui.Run(() => Ui.Find<DataGridView>(f, "PipelineInputDataGridView")["C_PIPELINE_INPUT_VALUE",
+            return Ui.Run(() => Ui.Find<DataGridView>(f, "PipelineInputDataGridView")[column,
                 Ui.Row(f, "PipelineInputDataGridView", "C_PIPILEINE_INPUT_LIBELLE", input)].Value.ToString());
         }
 
@@ -57,7 +63,7 @@ namespace Mania.Tests
         {
             PipelineAnalysisForm f = OpenWizard();
             SetValue(f, "title", "End to end");
-            Ui.ClickCell(f, "PipelineInputDataGridView", "C_PIPILINE_INPUT_BROWSE_BUTTON", Ui.Row(f, "PipelineInputDataGridView", "C_PIPILEINE_INPUT_LIBELLE", "reads"));
+            ClickInput(f, "reads");
             FileBrowserForm browser = Ui.Open<FileBrowserForm>();
             Ui.Run(() => browser.ListDir(TestEnv.Home + "/data"));
             Ui.ClickCell(browser, "FileDataGridView", "C_VALID", Ui.Row(browser, "FileDataGridView", "C_LIBELLE", "reads.fq"));

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Web.Configuration;
+using System.Web.Security;
 using Mania.Properties;
 
 namespace Mania.Tests
@@ -40,6 +43,29 @@ namespace Mania.Tests
                 + ";Password=" + Values["MANIA_DB_PASSWORD"];
             Settings.Default.DefaultConnection = ConnectionString;
             Reset();
+            UseConfiguredProviders();
+        }
+
+        /// <summary>
+        /// Mono's System.Web takes the sign-in providers of system.web from the entry program's config file only,
+        /// and xunit runs the tests in an AppDomain that has none: hand Membership and Roles the providers that
+        /// App.config names (the tests' config file), as the runtime does for the program.
+        /// </summary>
+        static void UseConfiguredProviders()
+        {
+            const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
+            var membership = (MembershipSection)System.Configuration.ConfigurationManager.GetSection("system.web/membership");
+            var roleManager = (RoleManagerSection)System.Configuration.ConfigurationManager.GetSection("system.web/roleManager");
+            var users = new MembershipProviderCollection();
+            ProvidersHelper.InstantiateProviders(membership.Providers, users, typeof(MembershipProvider));
+            var roles = new RoleProviderCollection();
+            ProvidersHelper.InstantiateProviders(roleManager.Providers, roles, typeof(RoleProvider));
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Membership).TypeHandle);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Roles).TypeHandle);
+            typeof(Membership).GetField("providers", Static).SetValue(null, users);
+            typeof(Membership).GetField("provider", Static).SetValue(null, users[membership.DefaultProvider]);
+            typeof(Roles).GetField("config", Static).SetValue(null, roleManager);
+            typeof(Roles).GetField("providersCollection", Static).SetValue(null, roles);
         }
 
         /// <summary>Points Remote at the stand-in login node again.</summary>
