@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -60,6 +61,9 @@ namespace Mania.Tests
             Ui.Click(h, "RefreshButton");
             Ui.WaitFor(() => Cell(h, "C_PIPILENE_STATE", done) == "COMPLETED");
             Assert.Equal(100, PipelineAnalysis.GetPipelineAnalysisByUser(Remote.Email).Select("JOB_ID = " + done)[0]["PERCENT"]);
+            string log = Cell(h, "C_WORKSPACE", running) + "/snakemake.log";
+            Ui.WaitFor(() => Cell(h, "C_PROGRESS", running) is string p && p != ""
+                && p == Regex.Match(Remote.RunCommand("grep steps " + log + " | tail -1"), @"\((\d+)%\) done").Groups[1].Value);
             Click(h, "C_DELETE", running);
             Assert.Contains("Do you want to cancel his job?", Ui.Messages);
             Ui.WaitFor(() => Cell(h, "C_PIPILENE_STATE", running) == "CANCELLED");

@@ -179,6 +179,7 @@ namespace Mania
                     int progress = 0;
                     Int32.TryParse(Remote.RunCommand("cat "+ShellEscape(WORKSPACE)+ "/snakemake.log | grep steps | tail -1 | grep -oP '\\(\\K[^\\)]+' | sed 's/.$//'"),out progress);
                     dr["JOB_ID"] = JOB_ID;
+                    dr["PROGRESS"] = progress;
                     PipelineAnalysis.UpdateJobStat(ID_PIPELINE_ANALYSIS, NewState,progress);
                     count++;
                 }
