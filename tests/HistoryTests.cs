@@ -64,12 +64,16 @@ namespace Mania.Tests
             string log = Cell(h, "C_WORKSPACE", running) + "/snakemake.log";
             Ui.WaitFor(() => Cell(h, "C_PROGRESS", running) is string p && p != ""
                 && p == Regex.Match(Remote.RunCommand("grep steps " + log + " | tail -1"), @"\((\d+)%\) done").Groups[1].Value);
-            Click(h, "C_DELETE", running);
-            Assert.Contains("Do you want to cancel his job?", Ui.Messages);
-            Ui.WaitFor(() => Cell(h, "C_PIPILENE_STATE", running) == "CANCELLED");
 
             h = Open();
+            Click(h, "C_DELETE", running);
+            Assert.Contains("Do you want to cancel his job?", Ui.Messages);
+            Assert.Equal("CANCELLED", Cell(h, "C_PIPILENE_STATE", running));
             Filter(h, "StateComboBox", "COMPLETED");
+            Assert.Equal(new[] { done }, Jobs(h));
+            Ui.Click(h, "RefreshButton");
+            Ui.WaitFor(() => !((System.ComponentModel.BackgroundWorker)typeof(HistoryForm).GetField("backgroundWorker1",
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(h)).IsBusy);
             Assert.Equal(new[] { done }, Jobs(h));
             Filter(h, "StateComboBox", "ALL");
             Filter(h, "PipelineComboBox", other);
@@ -98,8 +102,11 @@ namespace Mania.Tests
             Assert.Equal("1", RunPipelineTests.Value(restart, "wait"));
 
             Click(h, "C_DELETE", done);
+            Assert.Equal(new[] { running, "7" }.OrderBy(j => j), Jobs(h));
             Click(h, "C_DELETE", running);
             Assert.Equal(new[] { "7" }, PipelineAnalysis.GetPipelineAnalysisByUser(Remote.Email).Rows.Cast<System.Data.DataRow>().Select(r => r["JOB_ID"].ToString()));
+            Click(h, "C_DELETE", "7");
+            Assert.Empty(Jobs(h));
             DeleteObject.DeletePipeline(other);
         }
     }

@@ -115,5 +115,21 @@ namespace Mania.Tests
             Ui.WaitFor(() => Ui.Find<ListBox>(f, "LogListBox").Items.Contains("Cancelling job number " + job));
             Remote.Connect();
         }
+    
+        [Fact]
+        public void CancelClosesTheWizardBeforeAndAfterAFailedSubmission()
+        {
+            PipelineAnalysisForm f = OpenWizard();
+            Ui.Click(f, "CancelButton");
+            Assert.True(f.IsDisposed);
+
+            f = OpenWizard();
+            Remote.Login = "nobody-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            for (int i = 0; i < 3; i++) Ui.Click(f, "NextButton");
+            Ui.WaitFor(() => f.thread != null && !f.thread.IsAlive);
+            Ui.WaitFor(() => Ui.Find<ListBox>(f, "LogListBox").Items.Cast<object>().Last().ToString().StartsWith("Uploading data... FAILD"));
+            Ui.Click(f, "CancelButton");
+            Assert.True(f.IsDisposed);
+        }
     }
 }

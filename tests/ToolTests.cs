@@ -14,7 +14,7 @@ namespace Mania.Tests
             Remote.RunCommand("rm -rf smg");
         }
 
-        public void Dispose() { Ui.CloseAll(); }
+        public void Dispose() { Ui.CloseAll(); TestEnv.Reset(); }
 
         static string[][] Grid(Form f, string grid, params string[] columns)
         {
@@ -69,6 +69,17 @@ namespace Mania.Tests
             foreach (string[] c in channel)
                 Assert.Equal(c[3], Tool.GetOneToolByNameAndVersion(c[0], c[1]).Rows[0]["CHANNEL"]);
             Assert.Equal("Database already updated", Update());
+        }
+
+        [Fact]
+        public void ScanShowsTheErrorWhenTheServerRefusesTheLogin()
+        {
+            Remote.Login = "nobody-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            UpdateTools f = Ui.Run(() => { var u = new UpdateTools(); u.Show(); return u; });
+            Ui.Click(f, "SearchButton");
+            Ui.WaitFor(() => Ui.Find<Button>(f, "SearchButton").Enabled);
+            Assert.Single(Ui.Messages);
+            Assert.False(Ui.Run(() => Ui.Find<Button>(f, "UpdateButton").Enabled));
         }
     }
 }

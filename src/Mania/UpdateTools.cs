@@ -66,6 +66,7 @@ namespace Mania
             ProgressLabel.Visible = false;
             WorkProgressBar.Visible = false;
             if (work == "update") CoutToollabel.Visible = true;
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         public void Scan()

@@ -554,6 +554,7 @@ namespace Mania
                
                 
                     thread = new Thread(()=> {
+                        try {
 
                         Action Act = new Action(() => LogListBox.Items.Add("Connecting to " + Remote.Host + "..."));
                         this.BeginInvoke(Act);
@@ -590,11 +591,16 @@ namespace Mania
 
                         PipelineAnalysis.UpdateJobStat(PipelineAnalysisId, ((Status == "----------") ? Error : Status), 0);
 
-                        Act = new Action(() => LogListBox.Items[LogListBox.Items.Count - 1] = "Submiting job... OK (" + JobId + ")");
+                        Act = new Action(() => LogListBox.Items[LogListBox.Items.Count - 1] = "Submiting job... " + (JobId > 0 ? "OK (" + JobId + ")" : "FAILD (" + Error.Trim() + ")"));
                         this.BeginInvoke(Act);
 
 
                     
+                        }
+                        catch (Exception ex) when (!(ex is ThreadAbortException))
+                        {
+                            this.BeginInvoke(new Action(() => LogListBox.Items[LogListBox.Items.Count - 1] += " FAILD (" + ex.Message + ")"));
+                        }
 
                     });
                     thread.IsBackground = true;
@@ -641,16 +647,16 @@ namespace Mania
                     thread.Abort();
                     LogListBox.Items.Add("job canceled, click cancel again to exit the wizard");
 
-                    e.Cancel = false;
+                    e.Cancel = true;
                 }
                 else
                 {
-                    e.Cancel = true;
+                    e.Cancel = false;
                 }
             }
             else
             {
-                e.Cancel = true;
+                e.Cancel = false;
             }
 
         }
@@ -728,7 +734,7 @@ namespace Mania
                                 byte[] bytes = Convert.FromBase64String(s);
                                 using (var memStream = new MemoryStream(bytes, 0, bytes.Length))
                                 {
-                                    PreviewPictureBox.Image = Image.FromStream(memStream, true/*useEmbeddedColorManagement*/, true/*validateImageData*/);
+                                    PreviewPictureBox.Image = new Bitmap(Image.FromStream(memStream, true/*useEmbeddedColorManagement*/, true/*validateImageData*/));
                                 }
                                 PreviewTextBox.Visible = false;
                                 PreviewPictureBox.Visible = true;

@@ -151,7 +151,7 @@ namespace Mania
 
                 HistoryDataGridView.Invoke((MethodInvoker)delegate {
                     // Running on the UI thread
-                    HistoryDataGridView.DataSource = dt;
+                    HistoryDataGridView.DataSource = FilterData(dt);
                 });
             }
                while (n > 0); }
@@ -180,6 +180,7 @@ namespace Mania
                     Int32.TryParse(Remote.RunCommand("cat "+ShellEscape(WORKSPACE)+ "/snakemake.log | grep steps | tail -1 | grep -oP '\\(\\K[^\\)]+' | sed 's/.$//'"),out progress);
                     dr["JOB_ID"] = JOB_ID;
                     dr["PROGRESS"] = progress;
+                    dr["STAT_FILE"] = NewState;
                     PipelineAnalysis.UpdateJobStat(ID_PIPELINE_ANALYSIS, NewState,progress);
                     count++;
                 }
@@ -197,7 +198,7 @@ namespace Mania
         /// </summary>
         public void Bind_HistoryDataGridView()
         {
-            if (dt.Rows.Count > 0)
+            if (dt.Rows.Count > 0 || HistoryDataGridView.DataSource != null)
             {
                 HistoryDataGridView.AutoGenerateColumns = false;
                 HistoryDataGridView.DataSource = FilterData(dt);
@@ -241,6 +242,7 @@ namespace Mania
                         if (StatusEndList.Contains(State))
                             PipelineAnalysis.DeletePipelineAnalysis(ID_PIPELINE_ANALYSIS);
                         else Remote.RunCommand("scancel "+ShellEscape(Job_ID));
+                        UpdateJobState();
                         Bind_HistoryDataGridView();
                     }
                 }

@@ -23,8 +23,9 @@ namespace Mania
                     Application.Run(new SetupForm());
                 }
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
