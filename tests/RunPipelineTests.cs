@@ -115,7 +115,7 @@ namespace Mania.Tests
             Ui.WaitFor(() => Ui.Find<ListBox>(f, "LogListBox").Items.Contains("Cancelling job number " + job));
             Remote.Connect();
         }
-    
+
         [Fact]
         public void CancelClosesTheWizardBeforeAndAfterAFailedSubmission()
         {
