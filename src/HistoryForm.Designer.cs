@@ -17,7 +17,7 @@ namespace Mania
         private System.Windows.Forms.DataGridViewTextBoxColumn LIBELLE;
         private System.Windows.Forms.DataGridViewTextBoxColumn C_HISTORY_DATE;
         private System.Windows.Forms.DataGridViewTextBoxColumn C_Pipeline_User;
-        private System.Windows.Forms.DataGridViewTextBoxColumn C_PIPILENE_STATE;
+        private System.Windows.Forms.DataGridViewTextBoxColumn C_PIPELINE_STATE;
         private System.Windows.Forms.DataGridViewTextBoxColumn C_JOB_ID;
         private System.Windows.Forms.DataGridViewTextBoxColumn C_PROGRESS;
         private System.Windows.Forms.DataGridViewTextBoxColumn C_CPU;
@@ -53,7 +53,7 @@ namespace Mania
             this.LIBELLE = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_HISTORY_DATE = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_Pipeline_User = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.C_PIPILENE_STATE = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.C_PIPELINE_STATE = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_JOB_ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_PROGRESS = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_CPU = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -97,7 +97,7 @@ namespace Mania
             this.LIBELLE,
             this.C_HISTORY_DATE,
             this.C_Pipeline_User,
-            this.C_PIPILENE_STATE,
+            this.C_PIPELINE_STATE,
             this.C_JOB_ID,
             this.C_PROGRESS,
             this.C_CPU,
@@ -175,14 +175,14 @@ namespace Mania
             this.C_Pipeline_User.ReadOnly = true;
             this.C_Pipeline_User.Width = 54;
             // 
-            // C_PIPILENE_STATE
+            // C_PIPELINE_STATE
             // 
-            this.C_PIPILENE_STATE.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
-            this.C_PIPILENE_STATE.DataPropertyName = "STAT_FILE";
-            this.C_PIPILENE_STATE.HeaderText = "State";
-            this.C_PIPILENE_STATE.Name = "C_PIPILENE_STATE";
-            this.C_PIPILENE_STATE.ReadOnly = true;
-            this.C_PIPILENE_STATE.Width = 57;
+            this.C_PIPELINE_STATE.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
+            this.C_PIPELINE_STATE.DataPropertyName = "STAT_FILE";
+            this.C_PIPELINE_STATE.HeaderText = "State";
+            this.C_PIPELINE_STATE.Name = "C_PIPELINE_STATE";
+            this.C_PIPELINE_STATE.ReadOnly = true;
+            this.C_PIPELINE_STATE.Width = 57;
             // 
             // C_JOB_ID
             // 

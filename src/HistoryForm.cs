@@ -213,7 +213,7 @@ namespace Mania
                 int ID_PIPELINE_ANALYSIS = 0;
                 Int32.TryParse(HistoryDataGridView["C_ID_PIPELINE_ANALYSIS", e.RowIndex].Value.ToString(),out ID_PIPELINE_ANALYSIS);
                 string Workspace = HistoryDataGridView["C_WORKSPACE", e.RowIndex].Value.ToString();
-                string State = HistoryDataGridView["C_PIPILENE_STATE", e.RowIndex].Value.ToString();
+                string State = HistoryDataGridView["C_PIPELINE_STATE", e.RowIndex].Value.ToString();
                 string Job_ID = HistoryDataGridView["C_JOB_ID", e.RowIndex].Value.ToString();
                 List<string> StatusEndList = new List<string>() { "FAILED", "COMPLETED", "CANCELLED" };
                 if (cell.ColumnIndex ==dgvs.Columns["C_RESULT"].Index)

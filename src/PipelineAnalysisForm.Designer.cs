@@ -16,23 +16,23 @@ namespace Mania
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PipelineAnalysisForm));
-            this.PipelineSatepWizardControl = new AeroWizard.StepWizardControl();
+            this.PipelineStepWizardControl = new AeroWizard.StepWizardControl();
             this.wizardPage1 = new AeroWizard.WizardPage();
             this.AuthorTextBox = new System.Windows.Forms.TextBox();
             this.LibelleTextBox = new System.Windows.Forms.TextBox();
             this.DescriptionTextBox = new System.Windows.Forms.TextBox();
             this.wizardPage2 = new AeroWizard.WizardPage();
             this.PipelineInputDataGridView = new System.Windows.Forms.DataGridView();
-            this.C_PIPILEINE_INPUT_ID_PIPELINE_INPIT = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.C_PIPILEINE_INPUT_LIBELLE = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.C_PIPILEINE_INPUT_DESCRIPTION = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.C_PIPILINE_INPUT_BROWSE_BUTTON = new System.Windows.Forms.DataGridViewImageColumn();
+            this.C_PIPELINE_INPUT_ID_PIPELINE_INPUT = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.C_PIPELINE_INPUT_LIBELLE = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.C_PIPELINE_INPUT_DESCRIPTION = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.C_PIPELINE_INPUT_BROWSE_BUTTON = new System.Windows.Forms.DataGridViewImageColumn();
             this.C_PIPELINE_INPUT_VALUE = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_PIPELINE_INPUT_TYPE = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_PIPELINE_IS_MULTIPLE = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_PIPELINE_INPUT_FK_PIPELINE_INPUT = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_PIPELINE_INPUT_DEPTH = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.C_PIPILINE_INPUT_SEt_DEFAULT_BUTTON = new System.Windows.Forms.DataGridViewImageColumn();
+            this.C_PIPELINE_INPUT_SET_DEFAULT_BUTTON = new System.Windows.Forms.DataGridViewImageColumn();
             this.wizardPage3 = new AeroWizard.WizardPage();
             this.label6 = new System.Windows.Forms.Label();
             this.JobDirTextBox = new System.Windows.Forms.TextBox();
@@ -82,7 +82,7 @@ namespace Mania
             this.dataGridViewImageColumn2 = new System.Windows.Forms.DataGridViewImageColumn();
             this.dataGridViewImageColumn3 = new System.Windows.Forms.DataGridViewImageColumn();
             this.dataGridViewImageColumn4 = new System.Windows.Forms.DataGridViewImageColumn();
-            ((System.ComponentModel.ISupportInitialize)(this.PipelineSatepWizardControl)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PipelineStepWizardControl)).BeginInit();
             this.wizardPage1.SuspendLayout();
             this.wizardPage2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PipelineInputDataGridView)).BeginInit();
@@ -102,24 +102,24 @@ namespace Mania
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // PipelineSatepWizardControl
+            // PipelineStepWizardControl
             // 
-            this.PipelineSatepWizardControl.BackColor = System.Drawing.Color.White;
-            this.PipelineSatepWizardControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.PipelineSatepWizardControl.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.PipelineSatepWizardControl.Location = new System.Drawing.Point(0, 0);
-            this.PipelineSatepWizardControl.Name = "PipelineSatepWizardControl";
-            this.PipelineSatepWizardControl.Pages.Add(this.wizardPage1);
-            this.PipelineSatepWizardControl.Pages.Add(this.wizardPage2);
-            this.PipelineSatepWizardControl.Pages.Add(this.wizardPage3);
-            this.PipelineSatepWizardControl.Pages.Add(this.wizardPage4);
-            this.PipelineSatepWizardControl.Size = new System.Drawing.Size(1075, 485);
-            this.PipelineSatepWizardControl.StepListFont = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.World);
-            this.PipelineSatepWizardControl.TabIndex = 0;
-            this.PipelineSatepWizardControl.Text = "Run";
-            this.PipelineSatepWizardControl.Title = "PipManager : Run pipeline wizard ";
-            this.PipelineSatepWizardControl.TitleIcon = ((System.Drawing.Icon)(resources.GetObject("PipelineSatepWizardControl.TitleIcon")));
-            this.PipelineSatepWizardControl.Cancelling += new System.ComponentModel.CancelEventHandler(this.PipelineStepWizardControl_Cancelling);
+            this.PipelineStepWizardControl.BackColor = System.Drawing.Color.White;
+            this.PipelineStepWizardControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PipelineStepWizardControl.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.PipelineStepWizardControl.Location = new System.Drawing.Point(0, 0);
+            this.PipelineStepWizardControl.Name = "PipelineStepWizardControl";
+            this.PipelineStepWizardControl.Pages.Add(this.wizardPage1);
+            this.PipelineStepWizardControl.Pages.Add(this.wizardPage2);
+            this.PipelineStepWizardControl.Pages.Add(this.wizardPage3);
+            this.PipelineStepWizardControl.Pages.Add(this.wizardPage4);
+            this.PipelineStepWizardControl.Size = new System.Drawing.Size(1075, 485);
+            this.PipelineStepWizardControl.StepListFont = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.World);
+            this.PipelineStepWizardControl.TabIndex = 0;
+            this.PipelineStepWizardControl.Text = "Run";
+            this.PipelineStepWizardControl.Title = "PipManager : Run pipeline wizard ";
+            this.PipelineStepWizardControl.TitleIcon = ((System.Drawing.Icon)(resources.GetObject("PipelineStepWizardControl.TitleIcon")));
+            this.PipelineStepWizardControl.Cancelling += new System.ComponentModel.CancelEventHandler(this.PipelineStepWizardControl_Cancelling);
             // 
             // wizardPage1
             // 
@@ -128,7 +128,7 @@ namespace Mania
             this.wizardPage1.Controls.Add(this.DescriptionTextBox);
             this.wizardPage1.Name = "wizardPage1";
             this.wizardPage1.Size = new System.Drawing.Size(877, 331);
-            this.PipelineSatepWizardControl.SetStepText(this.wizardPage1, "Welcome");
+            this.PipelineStepWizardControl.SetStepText(this.wizardPage1, "Welcome");
             this.wizardPage1.TabIndex = 2;
             this.wizardPage1.Text = "Welcome";
             // 
@@ -174,7 +174,7 @@ namespace Mania
             this.wizardPage2.Controls.Add(this.PipelineInputDataGridView);
             this.wizardPage2.Name = "wizardPage2";
             this.wizardPage2.Size = new System.Drawing.Size(877, 331);
-            this.PipelineSatepWizardControl.SetStepText(this.wizardPage2, "Configuration");
+            this.PipelineStepWizardControl.SetStepText(this.wizardPage2, "Configuration");
             this.wizardPage2.TabIndex = 3;
             this.wizardPage2.Text = "Configuration";
             // 
@@ -186,16 +186,16 @@ namespace Mania
             this.PipelineInputDataGridView.AllowUserToResizeRows = false;
             this.PipelineInputDataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.PipelineInputDataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.C_PIPILEINE_INPUT_ID_PIPELINE_INPIT,
-            this.C_PIPILEINE_INPUT_LIBELLE,
-            this.C_PIPILEINE_INPUT_DESCRIPTION,
-            this.C_PIPILINE_INPUT_BROWSE_BUTTON,
+            this.C_PIPELINE_INPUT_ID_PIPELINE_INPUT,
+            this.C_PIPELINE_INPUT_LIBELLE,
+            this.C_PIPELINE_INPUT_DESCRIPTION,
+            this.C_PIPELINE_INPUT_BROWSE_BUTTON,
             this.C_PIPELINE_INPUT_VALUE,
             this.C_PIPELINE_INPUT_TYPE,
             this.C_PIPELINE_IS_MULTIPLE,
             this.C_PIPELINE_INPUT_FK_PIPELINE_INPUT,
             this.C_PIPELINE_INPUT_DEPTH,
-            this.C_PIPILINE_INPUT_SEt_DEFAULT_BUTTON});
+            this.C_PIPELINE_INPUT_SET_DEFAULT_BUTTON});
             this.PipelineInputDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PipelineInputDataGridView.Location = new System.Drawing.Point(0, 0);
             this.PipelineInputDataGridView.Name = "PipelineInputDataGridView";
@@ -207,38 +207,38 @@ namespace Mania
             this.PipelineInputDataGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.PipelineInputDataGridView_CellClick);
             this.PipelineInputDataGridView.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.PipelineInputDataGridView_CellFormatting);
             // 
-            // C_PIPILEINE_INPUT_ID_PIPELINE_INPIT
+            // C_PIPELINE_INPUT_ID_PIPELINE_INPUT
             // 
-            this.C_PIPILEINE_INPUT_ID_PIPELINE_INPIT.DataPropertyName = "ID_PIPELINE_INPUT";
-            this.C_PIPILEINE_INPUT_ID_PIPELINE_INPIT.HeaderText = "IdPipeline";
-            this.C_PIPILEINE_INPUT_ID_PIPELINE_INPIT.Name = "C_PIPILEINE_INPUT_ID_PIPELINE_INPIT";
-            this.C_PIPILEINE_INPUT_ID_PIPELINE_INPIT.ReadOnly = true;
-            this.C_PIPILEINE_INPUT_ID_PIPELINE_INPIT.Visible = false;
+            this.C_PIPELINE_INPUT_ID_PIPELINE_INPUT.DataPropertyName = "ID_PIPELINE_INPUT";
+            this.C_PIPELINE_INPUT_ID_PIPELINE_INPUT.HeaderText = "IdPipeline";
+            this.C_PIPELINE_INPUT_ID_PIPELINE_INPUT.Name = "C_PIPELINE_INPUT_ID_PIPELINE_INPUT";
+            this.C_PIPELINE_INPUT_ID_PIPELINE_INPUT.ReadOnly = true;
+            this.C_PIPELINE_INPUT_ID_PIPELINE_INPUT.Visible = false;
             // 
-            // C_PIPILEINE_INPUT_LIBELLE
+            // C_PIPELINE_INPUT_LIBELLE
             // 
-            this.C_PIPILEINE_INPUT_LIBELLE.DataPropertyName = "LIBELLE";
-            this.C_PIPILEINE_INPUT_LIBELLE.HeaderText = "Name";
-            this.C_PIPILEINE_INPUT_LIBELLE.Name = "C_PIPILEINE_INPUT_LIBELLE";
-            this.C_PIPILEINE_INPUT_LIBELLE.ReadOnly = true;
+            this.C_PIPELINE_INPUT_LIBELLE.DataPropertyName = "LIBELLE";
+            this.C_PIPELINE_INPUT_LIBELLE.HeaderText = "Name";
+            this.C_PIPELINE_INPUT_LIBELLE.Name = "C_PIPELINE_INPUT_LIBELLE";
+            this.C_PIPELINE_INPUT_LIBELLE.ReadOnly = true;
             // 
-            // C_PIPILEINE_INPUT_DESCRIPTION
+            // C_PIPELINE_INPUT_DESCRIPTION
             // 
-            this.C_PIPILEINE_INPUT_DESCRIPTION.DataPropertyName = "DESCRIPTION";
-            this.C_PIPILEINE_INPUT_DESCRIPTION.HeaderText = "Description";
-            this.C_PIPILEINE_INPUT_DESCRIPTION.Name = "C_PIPILEINE_INPUT_DESCRIPTION";
-            this.C_PIPILEINE_INPUT_DESCRIPTION.ReadOnly = true;
-            this.C_PIPILEINE_INPUT_DESCRIPTION.Width = 300;
+            this.C_PIPELINE_INPUT_DESCRIPTION.DataPropertyName = "DESCRIPTION";
+            this.C_PIPELINE_INPUT_DESCRIPTION.HeaderText = "Description";
+            this.C_PIPELINE_INPUT_DESCRIPTION.Name = "C_PIPELINE_INPUT_DESCRIPTION";
+            this.C_PIPELINE_INPUT_DESCRIPTION.ReadOnly = true;
+            this.C_PIPELINE_INPUT_DESCRIPTION.Width = 300;
             // 
-            // C_PIPILINE_INPUT_BROWSE_BUTTON
+            // C_PIPELINE_INPUT_BROWSE_BUTTON
             // 
-            this.C_PIPILINE_INPUT_BROWSE_BUTTON.HeaderText = "";
-            this.C_PIPILINE_INPUT_BROWSE_BUTTON.Image = ((System.Drawing.Image)(resources.GetObject("C_PIPILINE_INPUT_BROWSE_BUTTON.Image")));
-            this.C_PIPILINE_INPUT_BROWSE_BUTTON.Name = "C_PIPILINE_INPUT_BROWSE_BUTTON";
-            this.C_PIPILINE_INPUT_BROWSE_BUTTON.ReadOnly = true;
-            this.C_PIPILINE_INPUT_BROWSE_BUTTON.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.C_PIPILINE_INPUT_BROWSE_BUTTON.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.C_PIPILINE_INPUT_BROWSE_BUTTON.Width = 26;
+            this.C_PIPELINE_INPUT_BROWSE_BUTTON.HeaderText = "";
+            this.C_PIPELINE_INPUT_BROWSE_BUTTON.Image = ((System.Drawing.Image)(resources.GetObject("C_PIPELINE_INPUT_BROWSE_BUTTON.Image")));
+            this.C_PIPELINE_INPUT_BROWSE_BUTTON.Name = "C_PIPELINE_INPUT_BROWSE_BUTTON";
+            this.C_PIPELINE_INPUT_BROWSE_BUTTON.ReadOnly = true;
+            this.C_PIPELINE_INPUT_BROWSE_BUTTON.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.C_PIPELINE_INPUT_BROWSE_BUTTON.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.C_PIPELINE_INPUT_BROWSE_BUTTON.Width = 26;
             // 
             // C_PIPELINE_INPUT_VALUE
             // 
@@ -280,14 +280,14 @@ namespace Mania
             this.C_PIPELINE_INPUT_DEPTH.ReadOnly = true;
             this.C_PIPELINE_INPUT_DEPTH.Visible = false;
             // 
-            // C_PIPILINE_INPUT_SEt_DEFAULT_BUTTON
+            // C_PIPELINE_INPUT_SET_DEFAULT_BUTTON
             // 
-            this.C_PIPILINE_INPUT_SEt_DEFAULT_BUTTON.HeaderText = "Set as default value";
-            this.C_PIPILINE_INPUT_SEt_DEFAULT_BUTTON.Image = global::Mania.Properties.Resources.arrow_right_16;
-            this.C_PIPILINE_INPUT_SEt_DEFAULT_BUTTON.Name = "C_PIPILINE_INPUT_SEt_DEFAULT_BUTTON";
-            this.C_PIPILINE_INPUT_SEt_DEFAULT_BUTTON.ReadOnly = true;
-            this.C_PIPILINE_INPUT_SEt_DEFAULT_BUTTON.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.C_PIPILINE_INPUT_SEt_DEFAULT_BUTTON.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.C_PIPELINE_INPUT_SET_DEFAULT_BUTTON.HeaderText = "Set as default value";
+            this.C_PIPELINE_INPUT_SET_DEFAULT_BUTTON.Image = global::Mania.Properties.Resources.arrow_right_16;
+            this.C_PIPELINE_INPUT_SET_DEFAULT_BUTTON.Name = "C_PIPELINE_INPUT_SET_DEFAULT_BUTTON";
+            this.C_PIPELINE_INPUT_SET_DEFAULT_BUTTON.ReadOnly = true;
+            this.C_PIPELINE_INPUT_SET_DEFAULT_BUTTON.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.C_PIPELINE_INPUT_SET_DEFAULT_BUTTON.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             // 
             // wizardPage3
             // 
@@ -308,7 +308,7 @@ namespace Mania
             this.wizardPage3.Controls.Add(this.CpusTextBox);
             this.wizardPage3.Name = "wizardPage3";
             this.wizardPage3.Size = new System.Drawing.Size(877, 331);
-            this.PipelineSatepWizardControl.SetStepText(this.wizardPage3, "Computing parameters");
+            this.PipelineStepWizardControl.SetStepText(this.wizardPage3, "Computing parameters");
             this.wizardPage3.TabIndex = 4;
             this.wizardPage3.Text = "Computing parameters";
             this.wizardPage3.Commit += new System.EventHandler<AeroWizard.WizardPageConfirmEventArgs>(this.wizardPage3_Commit);
@@ -542,7 +542,7 @@ namespace Mania
             this.wizardPage4.Controls.Add(this.LogTabControl);
             this.wizardPage4.Name = "wizardPage4";
             this.wizardPage4.Size = new System.Drawing.Size(877, 331);
-            this.PipelineSatepWizardControl.SetStepText(this.wizardPage4, "Executing");
+            this.PipelineStepWizardControl.SetStepText(this.wizardPage4, "Executing");
             this.wizardPage4.TabIndex = 5;
             this.wizardPage4.Text = "Executing";
             // 
@@ -775,12 +775,12 @@ namespace Mania
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1075, 485);
-            this.Controls.Add(this.PipelineSatepWizardControl);
+            this.Controls.Add(this.PipelineStepWizardControl);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "PipelineAnalysisForm";
             this.Text = "PipManager : Run pipeline wizard ";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.PipelineAnalysisForm_FormClosed);
-            ((System.ComponentModel.ISupportInitialize)(this.PipelineSatepWizardControl)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PipelineStepWizardControl)).EndInit();
             this.wizardPage1.ResumeLayout(false);
             this.wizardPage1.PerformLayout();
             this.wizardPage2.ResumeLayout(false);
@@ -807,7 +807,7 @@ namespace Mania
 
         }
 
-        private AeroWizard.StepWizardControl PipelineSatepWizardControl;
+        private AeroWizard.StepWizardControl PipelineStepWizardControl;
         private AeroWizard.WizardPage wizardPage1;
         private AeroWizard.WizardPage wizardPage2;
         private AeroWizard.WizardPage wizardPage3;
@@ -863,15 +863,15 @@ namespace Mania
         private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn2;
         private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn3;
         private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn4;
-        private System.Windows.Forms.DataGridViewTextBoxColumn C_PIPILEINE_INPUT_ID_PIPELINE_INPIT;
-        private System.Windows.Forms.DataGridViewTextBoxColumn C_PIPILEINE_INPUT_LIBELLE;
-        private System.Windows.Forms.DataGridViewTextBoxColumn C_PIPILEINE_INPUT_DESCRIPTION;
-        private System.Windows.Forms.DataGridViewImageColumn C_PIPILINE_INPUT_BROWSE_BUTTON;
+        private System.Windows.Forms.DataGridViewTextBoxColumn C_PIPELINE_INPUT_ID_PIPELINE_INPUT;
+        private System.Windows.Forms.DataGridViewTextBoxColumn C_PIPELINE_INPUT_LIBELLE;
+        private System.Windows.Forms.DataGridViewTextBoxColumn C_PIPELINE_INPUT_DESCRIPTION;
+        private System.Windows.Forms.DataGridViewImageColumn C_PIPELINE_INPUT_BROWSE_BUTTON;
         private System.Windows.Forms.DataGridViewTextBoxColumn C_PIPELINE_INPUT_VALUE;
         private System.Windows.Forms.DataGridViewTextBoxColumn C_PIPELINE_INPUT_TYPE;
         private System.Windows.Forms.DataGridViewTextBoxColumn C_PIPELINE_IS_MULTIPLE;
         private System.Windows.Forms.DataGridViewTextBoxColumn C_PIPELINE_INPUT_FK_PIPELINE_INPUT;
         private System.Windows.Forms.DataGridViewTextBoxColumn C_PIPELINE_INPUT_DEPTH;
-        private System.Windows.Forms.DataGridViewImageColumn C_PIPILINE_INPUT_SEt_DEFAULT_BUTTON;
+        private System.Windows.Forms.DataGridViewImageColumn C_PIPELINE_INPUT_SET_DEFAULT_BUTTON;
     }
 }

@@ -18,10 +18,10 @@ namespace Mania
         {
             set
             {
-                PipelineSatepWizardControl.Title = value;
+                PipelineStepWizardControl.Title = value;
                 LibelleTextBox.Text = value;
             }
-            get { return PipelineSatepWizardControl.Title; }
+            get { return PipelineStepWizardControl.Title; }
         }
 
         public string Description
@@ -202,7 +202,7 @@ namespace Mania
             FileBrowserForm.OnChildValid += new FileBrowserForm.OnValid(ValuePickerForm_OnValid);
             PipelineInputEditForm.OnChildValid += new PipelineInputEditForm.OnValid(PipelineInputEditForm_OnValid);
             if (!Remote.IsAdmin)
-                C_PIPILINE_INPUT_SEt_DEFAULT_BUTTON.Visible = false;
+                C_PIPELINE_INPUT_SET_DEFAULT_BUTTON.Visible = false;
 
         }
 
@@ -232,16 +232,16 @@ namespace Mania
                 {
 
                     int PipelineInputId;
-                    int.TryParse(PipelineInputDataGridView["C_PIPILEINE_INPUT_ID_PIPELINE_INPIT", e.RowIndex].Value.ToString(), out PipelineInputId);
+                    int.TryParse(PipelineInputDataGridView["C_PIPELINE_INPUT_ID_PIPELINE_INPUT", e.RowIndex].Value.ToString(), out PipelineInputId);
 
-                    if (dgc.ColumnIndex == PipelineInputDataGridView.Columns["C_PIPILINE_INPUT_BROWSE_BUTTON"].Index)
+                    if (dgc.ColumnIndex == PipelineInputDataGridView.Columns["C_PIPELINE_INPUT_BROWSE_BUTTON"].Index)
                     {
                         
                         if (PipelineInputDataGridView["C_PIPELINE_INPUT_TYPE", e.RowIndex].Value != null)
                         {
                             string Type = PipelineInputDataGridView["C_PIPELINE_INPUT_TYPE", e.RowIndex].Value.ToString();
                             string Value = PipelineInputDataGridView["C_PIPELINE_INPUT_VALUE", e.RowIndex].Value.ToString();
-                            string Libelle = PipelineInputDataGridView["C_PIPILEINE_INPUT_LIBELLE", e.RowIndex].Value.ToString();
+                            string Libelle = PipelineInputDataGridView["C_PIPELINE_INPUT_LIBELLE", e.RowIndex].Value.ToString();
 
                             switch (Type.Substring(0, 3))
                             {
@@ -273,7 +273,7 @@ namespace Mania
                         }
                         
                     }
-                    else if(dgc.ColumnIndex == PipelineInputDataGridView.Columns["C_PIPILINE_INPUT_SEt_DEFAULT_BUTTON"].Index)
+                    else if(dgc.ColumnIndex == PipelineInputDataGridView.Columns["C_PIPELINE_INPUT_SET_DEFAULT_BUTTON"].Index)
                     {
 
                         if (Remote.IsAdmin)
@@ -287,7 +287,7 @@ namespace Mania
                             
                         }   
                     }
-                    else if (dgc.ColumnIndex == PipelineInputDataGridView.Columns["C_PIPILEINE_INPUT_DESCRIPTION"].Index)
+                    else if (dgc.ColumnIndex == PipelineInputDataGridView.Columns["C_PIPELINE_INPUT_DESCRIPTION"].Index)
                     {
                         if (Remote.IsAdmin)
                         {
@@ -311,7 +311,7 @@ namespace Mania
             if (e.RowIndex > -1)
             {
                 
-                if (e.ColumnIndex == PipelineInputDataGridView.Columns["C_PIPILINE_INPUT_BROWSE_BUTTON"].Index)
+                if (e.ColumnIndex == PipelineInputDataGridView.Columns["C_PIPELINE_INPUT_BROWSE_BUTTON"].Index)
                 {
                     if (PipelineInputDataGridView["C_PIPELINE_INPUT_TYPE", e.RowIndex].Value != null)
                     {

@@ -59,7 +59,7 @@ namespace Mania.Tests
             HistoryForm h = Open();
             Assert.Equal(new[] { done, running, "7" }.OrderBy(j => j), Jobs(h));
             Ui.Click(h, "RefreshButton");
-            Ui.WaitFor(() => Cell(h, "C_PIPILENE_STATE", done) == "COMPLETED");
+            Ui.WaitFor(() => Cell(h, "C_PIPELINE_STATE", done) == "COMPLETED");
             Assert.Equal(100, PipelineAnalysis.GetPipelineAnalysisByUser(Remote.Email).Select("JOB_ID = " + done)[0]["PERCENT"]);
             string log = Cell(h, "C_WORKSPACE", running) + "/snakemake.log";
             Ui.WaitFor(() => Cell(h, "C_PROGRESS", running) is string p && p != ""
@@ -68,7 +68,7 @@ namespace Mania.Tests
             h = Open();
             Click(h, "C_DELETE", running);
             Assert.Contains("Do you want to cancel his job?", Ui.Messages);
-            Assert.Equal("CANCELLED", Cell(h, "C_PIPILENE_STATE", running));
+            Assert.Equal("CANCELLED", Cell(h, "C_PIPELINE_STATE", running));
             Filter(h, "StateComboBox", "COMPLETED");
             Assert.Equal(new[] { done }, Jobs(h));
             Ui.Click(h, "RefreshButton");

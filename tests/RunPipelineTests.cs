@@ -32,9 +32,9 @@ namespace Mania.Tests
         }
 
         /// <summary>Double-clicks that column of the input's row in the wizard's inputs grid.</summary>
-        internal static void ClickInput(PipelineAnalysisForm f, string input, string column = "C_PIPILINE_INPUT_BROWSE_BUTTON")
+        internal static void ClickInput(PipelineAnalysisForm f, string input, string column = "C_PIPELINE_INPUT_BROWSE_BUTTON")
         {
-            Ui.ClickCell(f, "PipelineInputDataGridView", column, Ui.Row(f, "PipelineInputDataGridView", "C_PIPILEINE_INPUT_LIBELLE", input));
+            Ui.ClickCell(f, "PipelineInputDataGridView", column, Ui.Row(f, "PipelineInputDataGridView", "C_PIPELINE_INPUT_LIBELLE", input));
         }
 
         internal static void SetValue(PipelineAnalysisForm f, string input, string value)
@@ -48,7 +48,7 @@ namespace Mania.Tests
         internal static string Value(PipelineAnalysisForm f, string input, string column = "C_PIPELINE_INPUT_VALUE")
         {
             return Ui.Run(() => Ui.Find<DataGridView>(f, "PipelineInputDataGridView")[column,
-                Ui.Row(f, "PipelineInputDataGridView", "C_PIPILEINE_INPUT_LIBELLE", input)].Value.ToString());
+                Ui.Row(f, "PipelineInputDataGridView", "C_PIPELINE_INPUT_LIBELLE", input)].Value.ToString());
         }
 
         /// <summary>Presses Next up to the commit of the computing parameters page, and waits for the submission.</summary>
@@ -106,7 +106,7 @@ namespace Mania.Tests
             f.JobId = int.Parse(job);
             Ui.Run(() =>
             {
-                var wizard = Ui.Find<StepWizardControl>(f, "PipelineSatepWizardControl");
+                var wizard = Ui.Find<StepWizardControl>(f, "PipelineStepWizardControl");
                 wizard.Cancelling += (s, e) => e.Cancel = true; // keeps the form open for the log
                 for (int i = 0; i < 3; i++) Ui.Find<Button>(f, "NextButton").PerformClick();
                 Ui.Find<Button>(f, "CancelButton").PerformClick();

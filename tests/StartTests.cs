@@ -159,18 +159,18 @@ namespace Mania.Tests
         {
             Remote.IsAdmin = true;
             PipelineAnalysisForm wizard = RunPipelineTests.OpenWizard();
-            int id = int.Parse(RunPipelineTests.Value(wizard, "reference", "C_PIPILEINE_INPUT_ID_PIPELINE_INPIT"));
+            int id = int.Parse(RunPipelineTests.Value(wizard, "reference", "C_PIPELINE_INPUT_ID_PIPELINE_INPUT"));
             string old = PipelineInput.GetOnePipelineInput(id).Rows[0]["DESCRIPTION"].ToString();
             string text = "Reference " + Guid.NewGuid().ToString("N");
             try
             {
-                RunPipelineTests.ClickInput(wizard, "reference", "C_PIPILEINE_INPUT_DESCRIPTION");
+                RunPipelineTests.ClickInput(wizard, "reference", "C_PIPELINE_INPUT_DESCRIPTION");
                 PipelineInputEditForm edit = Ui.Open<PipelineInputEditForm>();
                 Assert.Equal(old, Text(edit, "ValueTextBox"));
                 Text(edit, "ValueTextBox", text);
                 Ui.Click(edit, "SaveButton");
                 Assert.Equal(text, PipelineInput.GetOnePipelineInput(id).Rows[0]["DESCRIPTION"]);
-                Assert.Equal(text, RunPipelineTests.Value(wizard, "reference", "C_PIPILEINE_INPUT_DESCRIPTION"));
+                Assert.Equal(text, RunPipelineTests.Value(wizard, "reference", "C_PIPELINE_INPUT_DESCRIPTION"));
             }
             finally { PipelineInput.Update(id, old, "DESCRIPTION"); }
         }
