@@ -71,7 +71,7 @@ namespace Mania
 
         private void HomeButton_Click(object sender, EventArgs e)
         {
-            ListDir(Remote.GetHost());
+            ListDir(Remote.GetHome());
         }
 
         private void RootDirButton_Click(object sender, EventArgs e)

@@ -28,11 +28,11 @@ namespace Mania
 
             this.PipelineAnalyseId = PipelineAnalyseId;
 
-            Bind_FileTichTextBox(FileType);
+            Bind_FileTextRichTextBox(FileType);
         }
 
 
-        public void Bind_FileTichTextBox(char FileType)
+        public void Bind_FileTextRichTextBox(char FileType)
         {
             DataTable dt = PipelineAnalysis.GetOnePipelineAnalysis(PipelineAnalyseId);
 

@@ -678,11 +678,11 @@ namespace Mania
         public void Bind_FileDataGridView()
         {
             string TmpPwd = string.Empty;
-            int IdAnalysysForJupyter = 0;
+            int Permission = 0;
             FileDataGridView.Invoke(new Action(()=>
             {
                 FileDataGridView.AutoGenerateColumns = false;
-                FileDataGridView.DataSource = Remote.Ls(Pwd, out TmpPwd, out IdAnalysysForJupyter);
+                FileDataGridView.DataSource = Remote.Ls(Pwd, out TmpPwd, out Permission);
             }));
             
             Pwd = TmpPwd;

@@ -131,7 +131,7 @@ namespace Mania
         /// <summary>
         /// The account's home folder on the host.
         /// </summary>
-        public static string GetHost()
+        public static string GetHome()
         {
             return RunCommand("echo $HOME").Trim();
         }

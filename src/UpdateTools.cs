@@ -28,8 +28,8 @@ namespace Mania
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
-        private System.Windows.Forms.Label CoutToollabel;
-        public int CoutTool { set { if (value > 1) CoutToollabel.Text = value + " Tools added successfully"; else if (value == 1) CoutToollabel.Text = " One Tool added successfully"; else CoutToollabel.Text = "Database already updated";  } }
+        private System.Windows.Forms.Label CountToolLabel;
+        public int CountTool { set { if (value > 1) CountToolLabel.Text = value + " Tools added successfully"; else if (value == 1) CountToolLabel.Text = " One Tool added successfully"; else CountToolLabel.Text = "Database already updated";  } }
 
         private System.ComponentModel.IContainer components = null;
 
@@ -50,7 +50,7 @@ namespace Mania
             WorkProgressBar.Style = ProgressBarStyle.Marquee;
             SearchButton.Enabled = false;
             UpdateButton.Enabled = false;
-            CoutToollabel.Visible = false;
+            CountToolLabel.Visible = false;
             WorkBackgroundWorker.RunWorkerAsync();
         }
 
@@ -65,7 +65,7 @@ namespace Mania
             SearchButton.Enabled = true;
             ProgressLabel.Visible = false;
             WorkProgressBar.Visible = false;
-            if (work == "update") CoutToollabel.Visible = true;
+            if (work == "update") CountToolLabel.Visible = true;
             if (e.Error != null) MessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
@@ -131,9 +131,9 @@ namespace Mania
                 }
 
             }
-            (CoutToollabel).Invoke(new Action(() =>
+            (CountToolLabel).Invoke(new Action(() =>
            {
-               CoutTool = ToolsDataGridView.Rows.Count;
+               CountTool = ToolsDataGridView.Rows.Count;
            }));
         }
 
@@ -194,7 +194,7 @@ namespace Mania
             this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.CoutToollabel = new System.Windows.Forms.Label();
+            this.CountToolLabel = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.ToolDataGridView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ToolsDataGridView)).BeginInit();
             this.SuspendLayout();
@@ -351,22 +351,22 @@ namespace Mania
             this.dataGridViewTextBoxColumn4.ReadOnly = true;
             this.dataGridViewTextBoxColumn4.Width = 70;
             // 
-            // CoutToollabel
+            // CountToolLabel
             // 
-            this.CoutToollabel.AutoSize = true;
-            this.CoutToollabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.CoutToollabel.Location = new System.Drawing.Point(361, 60);
-            this.CoutToollabel.Name = "CoutToollabel";
-            this.CoutToollabel.Size = new System.Drawing.Size(15, 13);
-            this.CoutToollabel.TabIndex = 27;
-            this.CoutToollabel.Text = "--";
+            this.CountToolLabel.AutoSize = true;
+            this.CountToolLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.CountToolLabel.Location = new System.Drawing.Point(361, 60);
+            this.CountToolLabel.Name = "CountToolLabel";
+            this.CountToolLabel.Size = new System.Drawing.Size(15, 13);
+            this.CountToolLabel.TabIndex = 27;
+            this.CountToolLabel.Text = "--";
             // 
             // UpdateTools
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(718, 528);
-            this.Controls.Add(this.CoutToollabel);
+            this.Controls.Add(this.CountToolLabel);
             this.Controls.Add(this.ToolsDataGridView);
             this.Controls.Add(this.UpdateButton);
             this.Controls.Add(this.WorkProgressBar);

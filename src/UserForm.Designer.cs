@@ -63,7 +63,7 @@ namespace Mania
             this.UsersDataGridView.RowHeadersVisible = false;
             this.UsersDataGridView.Size = new System.Drawing.Size(739, 268);
             this.UsersDataGridView.TabIndex = 37;
-            this.UsersDataGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ServerDataGridView_CellClick);
+            this.UsersDataGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.UsersDataGridView_CellClick);
             // 
             // user_email
             // 

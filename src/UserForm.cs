@@ -38,7 +38,7 @@ namespace Mania
 
         #region UsersDataGridView
 
-        private void ServerDataGridView_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void UsersDataGridView_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView dg = (DataGridView)sender;
             if (e.ColumnIndex > -1)

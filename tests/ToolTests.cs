@@ -52,8 +52,8 @@ namespace Mania.Tests
             Ui.Click(f, "SearchButton");
             Ui.WaitFor(() => Ui.Find<Button>(f, "UpdateButton").Enabled);
             Ui.Click(f, "UpdateButton");
-            Ui.WaitFor(() => Ui.Find<Label>(f, "CoutToollabel").Visible);
-            return Ui.Run(() => Ui.Find<Label>(f, "CoutToollabel").Text);
+            Ui.WaitFor(() => Ui.Find<Label>(f, "CountToolLabel").Visible);
+            return Ui.Run(() => Ui.Find<Label>(f, "CountToolLabel").Text);
         }
 
         [Fact]
