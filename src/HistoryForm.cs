@@ -24,7 +24,7 @@ namespace Mania
 
         string ConfigFile=string.Empty;
         string BatchFile=string.Empty;
-        string SnackFile = string.Empty;
+        string SnakeFile = string.Empty;
         public HistoryForm()
         {
             InitializeComponent();
@@ -235,9 +235,9 @@ namespace Mania
                     string Message=string.Empty;
                     if (StatusEndList.Contains(State)) Message = "Do you want to delete this job ? ";
                     else Message = "Do you want to cancel his job?";
-                    DialogResult Resulat = MessageBox.Show(Message, "Delete job", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    DialogResult Result = MessageBox.Show(Message, "Delete job", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-                    if (Resulat == DialogResult.Yes)
+                    if (Result == DialogResult.Yes)
                     {
                         if (StatusEndList.Contains(State))
                             PipelineAnalysis.DeletePipelineAnalysis(ID_PIPELINE_ANALYSIS);

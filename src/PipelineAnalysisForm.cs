@@ -435,7 +435,7 @@ namespace Mania
             LogListBox.Items.Add("Generating config file ...");
             string ConfigFilePath = JobDir + "/config.json";
             StringBuilder sb = new StringBuilder();
-            GenerateConfigJson(null, sb, 0, false); ;
+            GenerateConfigJson(null, sb, 0, false);
             ConfigFile = sb.ToString().Substring(0, (sb.Length - 1)).Replace("\"[", "[").Replace("]\"", "]");
             File.WriteAllText(ConfigFilePath, ConfigFile);
             LogListBox.Items[LogListBox.Items.Count - 1] = "Generating config file ... OK";
@@ -446,35 +446,35 @@ namespace Mania
         public void GenerateConfigJson(int? Id, StringBuilder sb, int Depth, bool IsLast)
         {
 
-            var FkE = Id != null ? "FK_PIPELINE_INPUT = " + Id : "FK_PIPELINE_INPUT is null";
+            var Filter = Id != null ? "FK_PIPELINE_INPUT = " + Id : "FK_PIPELINE_INPUT is null";
 
-            DataRow[] FkMass = DataConfig.Select(FkE);
+            DataRow[] Rows = DataConfig.Select(Filter);
 
-            string IsCommat = string.Empty;
+            string Comma = string.Empty;
 
-            if (FkMass.Count() > 0)
+            if (Rows.Count() > 0)
             {
 
-                DataRow dtLast = FkMass.Last();
+                DataRow LastRow = Rows.Last();
 
                 sb.AppendLine(Tools.Space(Depth) + "{");
 
-                foreach (DataRow dr in FkMass)
+                foreach (DataRow dr in Rows)
                 {
 
                     int CurrentId = (int)dr["ID_PIPELINE_INPUT"];
-                    int Deep = (int)dr["DEPTH"];
-                    var IsLastT = false;
+                    int RowDepth = (int)dr["DEPTH"];
+                    var IsLastRow = false;
 
-                    var FkP = "FK_PIPELINE_INPUT = " + CurrentId;
-                    DataRow[] FkT = DataConfig.Select(FkP);
+                    var ChildFilter = "FK_PIPELINE_INPUT = " + CurrentId;
+                    DataRow[] ChildRows = DataConfig.Select(ChildFilter);
 
                     
-                    if (FkT.Count() > 0)
+                    if (ChildRows.Count() > 0)
                     {
 
-                        sb.AppendLine(Tools.Space(Deep) + "\"" + dr["LIBELLE"].ToString().Trim() + "\":");
-                        if (dr.Equals(dtLast)) IsLastT = true;
+                        sb.AppendLine(Tools.Space(RowDepth) + "\"" + dr["LIBELLE"].ToString().Trim() + "\":");
+                        if (dr.Equals(LastRow)) IsLastRow = true;
 
                         index++;
                     }
@@ -483,9 +483,9 @@ namespace Mania
                         string current = dr["VALUE"].ToString();
                         if (dr["TYPE"].ToString()=="TEX") current = "\"" + current + "\"";
 
-                        sb.Append(Tools.Space(Deep) + "\"" + dr["LIBELLE"].ToString().Trim() + "\":" + current );
+                        sb.Append(Tools.Space(RowDepth) + "\"" + dr["LIBELLE"].ToString().Trim() + "\":" + current );
 
-                        if(!dr.Equals(dtLast))
+                        if(!dr.Equals(LastRow))
                         {
                             sb.Append(",");
                             sb.Append("\n");
@@ -493,13 +493,13 @@ namespace Mania
                         
                         index++;
                     }
-                    GenerateConfigJson(CurrentId, sb, Deep, IsLastT);
+                    GenerateConfigJson(CurrentId, sb, RowDepth, IsLastRow);
                 }
 
                 sb.Append(Tools.Space(Depth) + "}");
 
-                if (!IsLast) IsCommat = ",";
-                sb.Append(IsCommat);
+                if (!IsLast) Comma = ",";
+                sb.Append(Comma);
             }
         }
 

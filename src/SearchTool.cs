@@ -75,12 +75,12 @@ namespace Mania
         public void Search()
         {
 
-            string telFile = Guid.NewGuid().ToString();
+            string logFile = Guid.NewGuid().ToString();
 
-            Remote.RunCommand("mkdir -p smg; source activate " + QuoteArgument(EnvName) + "; conda search " + QuoteArgument(ToolName) + " &> smg/" + telFile + ".log");
-            var test = Remote.RunCommand("less smg/" + telFile + ".log");
+            Remote.RunCommand("mkdir -p smg; source activate " + QuoteArgument(EnvName) + "; conda search " + QuoteArgument(ToolName) + " &> smg/" + logFile + ".log");
+            var output = Remote.RunCommand("less smg/" + logFile + ".log");
 
-            string[] lines = test.Split('\n').Skip(1).ToArray();
+            string[] lines = output.Split('\n').Skip(1).ToArray();
             
             string[][] table = new string[lines.Length - 1][];
 
@@ -183,12 +183,12 @@ namespace Mania
         public void Install()
         {
 
-            string telFile = Guid.NewGuid().ToString();
+            string logFile = Guid.NewGuid().ToString();
 
-            Remote.RunCommand("mkdir -p smg; source activate " + QuoteArgument(EnvName) + "; conda install " + QuoteArgument(ToolToInstall) + " &> smg/" + telFile + ".log");
-            var test = Remote.RunCommand("less smg/" + telFile + ".log");
+            Remote.RunCommand("mkdir -p smg; source activate " + QuoteArgument(EnvName) + "; conda install " + QuoteArgument(ToolToInstall) + " &> smg/" + logFile + ".log");
+            var output = Remote.RunCommand("less smg/" + logFile + ".log");
 
-            OutputForm Form = new OutputForm(test);
+            OutputForm Form = new OutputForm(output);
 
             this.Invoke(new Action(() => {
                 Form.Show(this);

@@ -71,10 +71,10 @@ namespace Mania
 
         public void Scan()
         {
-            string GiudLogFile = Guid.NewGuid().ToString();
-            Remote.RunCommand("mkdir -p smg; conda search &> smg/" + GiudLogFile + ".log");
-            string list_packege = Remote.RunCommand("less  smg/" + GiudLogFile + ".log");
-            string[] listvalues = list_packege.Split('\n').Skip(1).ToArray();
+            string GuidLogFile = Guid.NewGuid().ToString();
+            Remote.RunCommand("mkdir -p smg; conda search &> smg/" + GuidLogFile + ".log");
+            string list_package = Remote.RunCommand("less  smg/" + GuidLogFile + ".log");
+            string[] listvalues = list_package.Split('\n').Skip(1).ToArray();
             string[][] strs = new string[listvalues.Length - 1][];
             string indice = string.Empty;
 
