@@ -10,7 +10,6 @@ namespace Mania
         {
             try
             {
-                var test = System.Web.Security.Membership.ApplicationName;
                 return System.Web.Security.Membership.ValidateUser(userName, password);
             }
             catch(Exception ex)
@@ -28,8 +27,6 @@ namespace Mania
 
         public static bool IsInRole(string userName, string role)
         {
-            System.Web.Security.RoleProvider roleProvider = System.Web.Security.Roles.Provider;
-
             return System.Web.Security.Roles.IsUserInRole(userName, role);
         }
 
@@ -44,7 +41,7 @@ namespace Mania
             try
             {
                 MembershipCreateStatus status;
-                MembershipUser membershipUser = System.Web.Security.Membership.CreateUser(userName, password, userName, "test", "test", false, out status);
+                System.Web.Security.Membership.CreateUser(userName, password, userName, "test", "test", false, out status);
 
                 if (status == MembershipCreateStatus.Success)
                 {

@@ -388,8 +388,7 @@ namespace Mania
 
         void InsertAnalysis()
         {
-            int Id = 0;
-            Id = PipelineAnalysis.InsertPipelineAnalysis(JobName, PipelineId, "", "", BatchFile, "", RemoteDir, Remote.Email, JobId, Cpus, Memory);
+            int Id = PipelineAnalysis.InsertPipelineAnalysis(JobName, PipelineId, "", "", BatchFile, "", RemoteDir, Remote.Email, JobId, Cpus, Memory);
             if (Id > 0)
             {
                 PipelineAnalysisId = Id;

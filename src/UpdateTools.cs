@@ -91,7 +91,7 @@ namespace Mania
             }
 
             var query = from x in strs select new { Tool = x[0], Version = x[1], Buildnumber = x[2], Channel = x[3], Depen = x[4] };
-            (ToolDataGridView).Invoke(new Action(() =>
+            ToolDataGridView.Invoke(new Action(() =>
            {
                ToolDataGridView.AutoGenerateColumns = false;
                ToolDataGridView.DataSource = query.ToList();
@@ -124,14 +124,14 @@ namespace Mania
                     {
                         clonedRow.Cells[cell.ColumnIndex].Value = cell.Value;
                     }
-                    (ToolsDataGridView).Invoke(new Action(() =>
+                    ToolsDataGridView.Invoke(new Action(() =>
                    {
                        ToolsDataGridView.Rows.Add(clonedRow);
                    }));
                 }
 
             }
-            (CountToolLabel).Invoke(new Action(() =>
+            CountToolLabel.Invoke(new Action(() =>
            {
                CountTool = ToolsDataGridView.Rows.Count;
            }));
@@ -156,8 +156,7 @@ namespace Mania
                 {
                     string URL = "https://bioconda.github.io/recipes/" + ToolName + "/README.html";
                     HtmlWeb web = new HtmlWeb();
-                    HtmlAgilityPack.HtmlDocument htmlDoc = new HtmlAgilityPack.HtmlDocument();
-                    htmlDoc = web.Load(URL);
+                    HtmlAgilityPack.HtmlDocument htmlDoc = web.Load(URL);
                     HtmlNode DivSection = htmlDoc.DocumentNode.SelectSingleNode("//div[@class='section']");
                     HtmlNodeCollection pnodes = DivSection.SelectNodes("//p");
                     HtmlNode p2node = pnodes[1];
