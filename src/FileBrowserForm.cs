@@ -157,7 +157,7 @@ namespace Mania
             {
                 DataGridView grid = (DataGridView)sender;
                 DataGridViewCell cell = grid.CurrentCell;
-                if (cell.RowIndex > -1)
+                if (e.RowIndex > -1)
                 {
                     if (cell.ColumnIndex != FileDataGridView.Columns["C_VALID"].Index)
                     {
@@ -186,7 +186,7 @@ namespace Mania
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -237,7 +237,7 @@ namespace Mania
         private void AddFolderButton_Click(object sender, EventArgs e)
         {
             string newFolderPath = Pwd + NewFolder;
-            if (System.Text.RegularExpressions.Regex.Match(newFolderPath, @"^/|(/[a-zA-Z0-9_-]+)+$").Success && !NewFolder.Contains(" "))
+            if (System.Text.RegularExpressions.Regex.Match(NewFolder, @"^[a-zA-Z0-9_-]+$").Success && !NewFolder.Contains(" "))
             {
                 Remote.CreateDir(newFolderPath);
             }

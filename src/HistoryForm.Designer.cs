@@ -278,7 +278,7 @@ namespace Mania
             this.dataGridViewImageColumn5.Name = "dataGridViewImageColumn5";
             this.dataGridViewImageColumn5.ReadOnly = true;
             this.dataGridViewImageColumn5.ToolTipText = "Batch file";
-            this.dataGridViewImageColumn5.Width = 5;
+            this.dataGridViewImageColumn5.Width = 32;
             // 
             // PipelineComboBox
             // 

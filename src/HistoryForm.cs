@@ -161,10 +161,10 @@ namespace Mania
 /// <returns></returns>
         public int UpdateJobState()
         {
-            dt = PipelineAnalysis.GetPipelineAnalysisByUser(Remote.Email);
-            dt.Columns.Add("PROGRESS");
+            DataTable table = PipelineAnalysis.GetPipelineAnalysisByUser(Remote.Email);
+            table.Columns.Add("PROGRESS");
             int count = 0;
-            foreach(DataRow dr in dt.Rows)
+            foreach(DataRow dr in table.Rows)
             {
                 int ID_PIPELINE_ANALYSIS = 0;
                 Int32.TryParse(dr["ID_PIPELINE_ANALYSIS"].ToString(), out ID_PIPELINE_ANALYSIS);
@@ -185,6 +185,7 @@ namespace Mania
                     count++;
                 }
             }
+            dt = table;
             return count; }
         /// <summary>
         /// Escapes shell metacharacters in a value passed to a remote command.

@@ -22,6 +22,7 @@ namespace Mania
         public static UserInfo GetUserInfo(string userName)
         {
             System.Web.Security.MembershipUser mu = System.Web.Security.Membership.GetUser(userName);
+            if (mu == null) return null;
             return new UserInfo(mu.UserName, mu.Email, mu.PasswordQuestion, mu.IsApproved, mu.IsLockedOut);
         }
 
@@ -33,6 +34,7 @@ namespace Mania
         public static string GetPassword(string userName)
         {
             System.Web.Security.MembershipUser mu = System.Web.Security.Membership.GetUser(userName);
+            if (mu == null) return null;
             return mu.GetPassword("test");
         }
 

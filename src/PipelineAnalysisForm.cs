@@ -228,7 +228,7 @@ namespace Mania
             {
                 DataGridView dgv = (DataGridView)sender;
                 DataGridViewCell dgc = dgv.CurrentCell;
-                if (dgc.RowIndex > -1)
+                if (e.RowIndex > -1)
                 {
 
                     int PipelineInputId;
@@ -301,7 +301,7 @@ namespace Mania
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -706,7 +706,7 @@ namespace Mania
                 PreviewTextBox.Clear();
                 DataGridView dgv = (DataGridView)sender;
                 DataGridViewCell dgc = dgv.CurrentCell;
-                if (dgc.RowIndex > -1)
+                if (e.RowIndex > -1)
                 {
                     if (dgc.ColumnIndex != FileDataGridView.Columns["C_VALID"].Index)
                     {
@@ -757,7 +757,7 @@ namespace Mania
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                MessageBox.Show(ex.Message);
             }
 
         }

@@ -70,6 +70,7 @@ namespace Mania
             SearchButton.Enabled = true;
             ProgressLabel.Visible = false;
             WorkProgressBar.Visible = false;
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         public void Search()
@@ -176,7 +177,7 @@ namespace Mania
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                MessageBox.Show(ex.Message);
             }
         }
 

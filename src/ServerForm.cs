@@ -16,7 +16,7 @@ namespace Mania
         #endregion
         public string Libelle { get { return this.LibelleTextBox.Text.Trim(); } set { this.LibelleTextBox.Text = value; } }
         public string Username { get { return this.UsernameTextBox.Text.Trim(); } set { this.UsernameTextBox.Text = value; } }
-        public string Password { get { return this.PasswordTextBox.Text.Trim(); } set { this.PasswordTextBox.Text = value; } }
+        public string Password { get { return this.PasswordTextBox.Text; } set { this.PasswordTextBox.Text = value; } }
         public string Host { get { return this.HostTextBox.Text.Trim(); } set { this.HostTextBox.Text = value; } }
         public string CondaPath { get { return this.CondaPathTextBox.Text.Trim(); } set { this.CondaPathTextBox.Text = value; } }
         public string Workspace { get { return this.WorkspaceTextBox.Text.Trim(); } set { this.WorkspaceTextBox.Text = value; } }

@@ -145,6 +145,7 @@ namespace Mania
             WorkProgressBar.Style = ProgressBarStyle.Marquee;
             SearchButton.Enabled = false;
             UpdateButton.Enabled = false;
+            ToolsDataGridView.Rows.Clear();
             WorkBackgroundWorker.RunWorkerAsync();
         }
 

@@ -9,7 +9,7 @@ namespace Mania.Tests
     {
         public FileBrowserTests() { TestEnv.Init(); }
 
-        public void Dispose() { Ui.CloseAll(); }
+        public void Dispose() { Ui.CloseAll(); TestEnv.Reset(); }
 
         static string Pwd(Form f) { return Ui.Run(() => Ui.Find<TextBox>(f, "PwdTextBox").Text); }
 
@@ -28,6 +28,10 @@ namespace Mania.Tests
             Ui.Click(f, "AddFolderButton");
             Assert.Contains("bad name is not a correct foldeer name", Ui.Messages);
             Assert.False(Directory.Exists(TestEnv.Home + "/bad name"));
+            Ui.Run(() => Ui.Find<TextBox>(f, "NewFolderTextBox").Text = "bad.name");
+            Ui.Click(f, "AddFolderButton");
+            Assert.Contains("bad.name is not a correct foldeer name", Ui.Messages);
+            Assert.False(Directory.Exists(TestEnv.Home + "/bad.name"));
 
             Ui.ClickCell(f, "FileDataGridView", "C_LIBELLE", Ui.Row(f, "FileDataGridView", "C_LIBELLE", name));
             Assert.Equal(TestEnv.Home + "/" + name + "/", Pwd(f));
@@ -45,6 +49,10 @@ namespace Mania.Tests
             Assert.Equal("/", Pwd(f));
             Assert.False(Ui.Run(() => Ui.Find<Button>(f, "ParentDirButton").Enabled));
             Ui.Row(f, "FileDataGridView", "C_LIBELLE", "home");
+
+            Remote.Login = "nobody-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Ui.ClickCell(f, "FileDataGridView", "C_LIBELLE", Ui.Row(f, "FileDataGridView", "C_LIBELLE", "home"));
+            Assert.Equal(3, Ui.Messages.Count);
         }
     }
 }

@@ -83,6 +83,7 @@ namespace Mania.Tests
             Assert.Equal(3, Jobs(h).Length);
 
             string workspace = Cell(h, "C_WORKSPACE", done);
+            Assert.Equal(32, Ui.Run(() => Ui.Find<DataGridView>(h, "HistoryDataGridView").Columns["dataGridViewImageColumn5"].Width));
             foreach (var view in new[] { Tuple.Create("2", "1\t" + workspace), Tuple.Create("3", "1\t\n"),
                 Tuple.Create("4", "\"title\":\"Quick run\""), Tuple.Create("5", "#SBATCH -J Samplepipeline") })
             {

@@ -94,6 +94,10 @@ namespace Mania.Tests
             Assert.Contains("Analysis: End to end", Ui.Run(() => Ui.Find<TextBox>(f, "PreviewTextBox").Text));
             Ui.ClickCell(f, "FileDataGridView", "C_LIBELLE", Ui.Row(f, "FileDataGridView", "C_LIBELLE", "plot.png"));
             Assert.Equal(8, Ui.Run(() => Ui.Find<PictureBox>(f, "PreviewPictureBox").Image.Width));
+            File.WriteAllText(dir + "/results/broken.png", "not an image");
+            Ui.Click(f, "RefreshButton");
+            Ui.ClickCell(f, "FileDataGridView", "C_LIBELLE", Ui.Row(f, "FileDataGridView", "C_LIBELLE", "broken.png"));
+            Assert.Single(Ui.Messages);
         }
 
         [Fact]

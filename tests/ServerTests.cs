@@ -37,6 +37,10 @@ namespace Mania.Tests
             Ui.Click(f, "SaveButton");
             Assert.Equal(new[] { "Invalid connection" }, Ui.Messages);
             Assert.Equal(0, Server.GetServer().Rows.Count);
+            Fill(f, TestEnv.Values["MANIA_SSH_PASSWORD"] + " ");
+            Ui.Click(f, "SaveButton");
+            Assert.Equal(new[] { "Invalid connection", "Invalid connection" }, Ui.Messages);
+            Assert.Equal(0, Server.GetServer().Rows.Count);
 
             Fill(f, TestEnv.Values["MANIA_SSH_PASSWORD"]);
             Ui.Click(f, "SaveButton");

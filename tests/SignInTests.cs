@@ -50,6 +50,7 @@ namespace Mania.Tests
             Assert.True(Toggle(users, name, "USER_ISLOCKEDOUT"));
             Assert.False(SignIn(name, "Pw-1"));
             Assert.True(MembershipMania.GetUserInfo(name).IsLockedOut);
+            Assert.Null(MembershipMania.GetUserInfo(NewName()));
             Assert.Empty(Ui.Messages);
         }
 
@@ -61,6 +62,7 @@ namespace Mania.Tests
             Assert.False(Register(name, "Other-2"));
             Assert.Equal(new[] { "DuplicateUserName" }, Ui.Messages);
             Assert.Equal("Pw-1", MembershipMania.GetPassword(name));
+            Assert.Null(MembershipMania.GetPassword(NewName()));
         }
 
         [Fact]

@@ -38,17 +38,21 @@ namespace Mania.Tests
             Assert.Equal(new[] { new[] { "bwa", "0.7.15", "" }, new[] { "bwa", "0.7.17", "" } }, Grid(f, "ToolDataGridView", "Tool", "Version", "IsInstalled"));
 
             Ui.ClickCell(f, "ToolDataGridView", "ToolInstall", 1, "OnCellClick");
+            Ui.ClickCell(f, "ToolDataGridView", "ToolInstall", 1, "OnCellClick");
+            Assert.Single(Ui.Messages);
             Ui.WaitFor(() => Ui.Open<OutputForm>() != null);
             Assert.Contains("bwa: 0.7.17", Ui.Run(() => Ui.Find<TextBox>(Ui.Open<OutputForm>(), "OutputTextBox").Text));
             Ui.WaitFor(() => Ui.Find<Button>(f, "SearchButton").Enabled);
 
             Search(f);
             Assert.Equal(new[] { "*" }, Grid(f, "ToolDataGridView", "Version", "IsInstalled").Where(r => r[0] == "0.7.17").Select(r => r[1]));
+            Remote.Login = "nobody-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Search(f);
+            Assert.Equal(2, Ui.Messages.Count);
         }
 
-        static string Update()
+        static string Update(UpdateTools f)
         {
-            UpdateTools f = Ui.Run(() => { var u = new UpdateTools(); u.Show(); return u; });
             Ui.Click(f, "SearchButton");
             Ui.WaitFor(() => Ui.Find<Button>(f, "UpdateButton").Enabled);
             Ui.Click(f, "UpdateButton");
@@ -65,10 +69,11 @@ namespace Mania.Tests
                 if (channel.Any(c => c[0] == tool["LIBELLE"].ToString()))
                     DeleteObject.DeleteTool((int)tool["ID_TOOL"]);
 
-            Assert.Equal(channel.Length + " Tools added successfully", Update());
+            UpdateTools f = Ui.Run(() => { var u = new UpdateTools(); u.Show(); return u; });
+            Assert.Equal(channel.Length + " Tools added successfully", Update(f));
             foreach (string[] c in channel)
                 Assert.Equal(c[3], Tool.GetOneToolByNameAndVersion(c[0], c[1]).Rows[0]["CHANNEL"]);
-            Assert.Equal("Database already updated", Update());
+            Assert.Equal("Database already updated", Update(f));
         }
 
         [Fact]
